@@ -22,7 +22,7 @@ public class BeerTests
     public void Tilt()
     {
         Play("0.5");
-        Play("0.51");
+        Play("0.52");
         Assert.Equal("22", beer.label.text);
         Assert.Equal(4, beer.transform.localEulerAngles.z);
     }
