@@ -91,11 +91,8 @@ public class Beer : MonoBehaviour
             roundedAccel = (float)System.Math.Round((double)newAccel.x, 2);
             targetAngle = (int)(roundedAccel * angle);
             label.text = targetAngle.ToString();
+            oldAccel = newAccel;
         }
-
-        K = Mathf.Abs(newAccel.x);
-
-        oldAccel = newAccel;
     }
 
     void SmoothMove()

@@ -24,7 +24,9 @@ public class BeerTests
         Play("0.5");
         Play("0.52");
         Assert.Equal("22", beer.label.text);
-        Assert.Equal(4, beer.transform.localEulerAngles.z);
+        Play("0.53");
+        Assert.Equal("23", beer.label.text);
+        Assert.Equal(6, beer.transform.localEulerAngles.z);
     }
 
     [Fact]
