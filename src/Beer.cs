@@ -88,7 +88,7 @@ public class Beer : MonoBehaviour
         if (newAccel.x - oldAccel.x > 0.02f || newAccel.x - oldAccel.x < -0.02f)
         {
             accelSign = Mathf.Sign(newAccel.x);
-            roundedAccel = (float)System.Math.Round((double)newAccel.x, 2);
+            roundedAccel = (float)System.Math.Round(newAccel.x, 2);
             targetAngle = (int)(roundedAccel * angle);
             label.text = targetAngle.ToString();
             oldAccel = newAccel;
